@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Mvc;
+using HolyQuran_WebProject.Models;
+
+namespace HolyQuran_WebProject.Controllers
+{
+    public class AdminaccountController : Controller
+    {
+
+        private IAdminRepository repos;
+        private ILearnerRepository r;
+        private Database1Entities db = new Database1Entities();
+
+        public AdminaccountController(ILearnerRepository o)
+        {
+            r = o;
+        }
+        // GET: Adminaccount
+        public ActionResult IndexAdminaccount()
+        {
+            return View();
+        }
+        public ActionResult GetLearners()
+
+        {
+            List<Learner> g = r.retrieve();
+            return View("GetLearners", g);
+        }
+
+        public ActionResult SignOut()
+        {
+            Session["AdminID"] = null;
+            Session["AdminName"] = null;
+            return Redirect("/AdminSignin/Index");
+        }
+        public ActionResult RemoveLearner(int id)
+        {
+            r.remove(id);
+            List<Learner> g = r.retrieve();
+            return View("GetLearners", g);
+        }
+
+        
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+using HolyQuran_WebProject.Models;
+
+namespace HolyQuran_WebProject.Controllers
+{
+    public class SignupController : Controller
+    {
+        private ILearnerRepository repo;
+        private Database1Entities db = new Database1Entities();
+
+        public SignupController(ILearnerRepository i)
+        {
+            repo = i;
+        }
+        // GET: Signup
+        public ActionResult IndexSignup()
+        {
+            return View();
+        }
+
+        [HttpPost]
+        public ActionResult SignUpConfirm(Learner l)
+        {
+           if(String.IsNullOrEmpty(l.Password) || String.IsNullOrEmpty(l.Name))
+            {
+                return RedirectToAction("IndexSignUp");
+            }
+            repo.save(l);
+            return RedirectToAction("IndexSignUp");
+
+        }
+
+
+        public JsonResult checkUserName(String name)
+        {
+
+            bool status = repo.learnerExists(name);
+
+            return Json(status, JsonRequestBehavior.AllowGet);
+        }
+    }
+}

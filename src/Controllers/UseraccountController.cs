@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using HolyQuran_WebProject.Models;
+
+using System.Data;
+using System.IO;
+using Newtonsoft.Json;
+
+namespace HolyQuran_WebProject.Controllers
+{
+    public class UseraccountController : Controller
+    {
+
+        private Database1Entities db = new Database1Entities();
+        // GET: Useraccount
+        public ActionResult IndexUseraccount()
+        {
+            return View();
+        }
+
+        public ActionResult Fileupload(int id)
+        {
+
+            Learner l = db.Learners.First(x => x.Id == id);
+            return View(l);
+        }
+
+        public ActionResult Categoricalsearch(int id)
+        {
+
+            Learner l = db.Learners.First(x => x.Id == id);
+            return View(l);
+        }
+
+        public JsonResult getCategories(int typeId)
+        {
+            List<Category> cats = db.Categories.Where(x => x.TId == typeId).ToList();
+
+            String JSCatss = JsonConvert.SerializeObject(cats, Formatting.None,
+                                        new JsonSerializerSettings()
+                                        {
+                                            ReferenceLoopHandling = ReferenceLoopHandling.Ignore
+                                        });
+
+            return Json(JSCatss, JsonRequestBehavior.AllowGet);
+        }
+
+        [HttpPost]
+        public ActionResult Filesave(Learner l)
+        {
+
+            for (int i = 0; i < Request.Files.Count; i++)
+            {
+                HttpPostedFileBase file = Request.Files[i]; //Uploaded file
+              file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName))); //File will be saved in the Files folder
+            }
+
+
+
+            return View("IndexUseraccount", l);
+        }
+
+        public string fileData(int t, int c)
+        {
+
+
+            FileData test = new FileData();
+            test.TId = t;
+            test.CatId = c;
+           
+
+            return "data saved";
+        }
+
+   
+
+        public ActionResult ReadQuran(int id)
+        {
+
+            Learner l = db.Learners.First(x => x.Id == id);
+            return View(l);
+        }
+
+        public ActionResult SignOut()
+        {
+            Session["LearnerID"] = null;
+            Session["LearnerName"] = null;
+            return Redirect("/SignIn/Index");
+        }
+
+
+    }
+}
