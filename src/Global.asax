@@ -1,0 +1,1 @@
+<%@ Application Inherits="HolyQuran_WebProject.MvcApplication" Language="C#" %>
