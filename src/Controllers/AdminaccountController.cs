@@ -33,7 +33,7 @@ namespace HolyQuran_WebProject.Controllers
         {
             Session["AdminID"] = null;
             Session["AdminName"] = null;
-            return Redirect("/AdminSignin/Index");
+            return Redirect("/AdminSignIn/Index");
         }
         public ActionResult RemoveLearner(int id)
         {

@@ -25,10 +25,10 @@ namespace HolyQuran_WebProject.Controllers
         {
            if(String.IsNullOrEmpty(l.Password) || String.IsNullOrEmpty(l.Name))
             {
-                return RedirectToAction("IndexSignUp");
+                return RedirectToAction("IndexSignup");
             }
             repo.save(l);
-            return RedirectToAction("IndexSignUp");
+            return RedirectToAction("IndexSignup");
 
         }
 

@@ -55,7 +55,7 @@ namespace HolyQuran_WebProject.Controllers
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 HttpPostedFileBase file = Request.Files[i]; //Uploaded file
-              file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName))); //File will be saved in the Files folder
+              file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName))); //File will be saved in the Files folder
             }
 
 
@@ -70,6 +70,8 @@ namespace HolyQuran_WebProject.Controllers
             FileData test = new FileData();
             test.TId = t;
             test.CatId = c;
+            db.FileDatas.Add(test);
+            db.SaveChanges();
            
 
             return "data saved";
@@ -88,7 +90,7 @@ namespace HolyQuran_WebProject.Controllers
         {
             Session["LearnerID"] = null;
             Session["LearnerName"] = null;
-            return Redirect("/SignIn/Index");
+            return Redirect("/Signin/Index");
         }
 
 
