@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using HolyQuran_WebProject.Models;
 
@@ -36,7 +37,7 @@ namespace HolyQuran_WebProject.Controllers
 
             foreach (Admin i in allAdmins)
             {
-                if (i.Name == a.Name && i.Password == a.Password)
+                if (i.Name == a.Name && Crypto.VerifyHashedPassword(i.Password, a.Password))
                 {
                     Session["AdminID"] = i.Id;
                     Session["AdminName"] = i.Name;

@@ -25,6 +25,7 @@ namespace HolyQuran_WebProject.Controllers
         public ActionResult GetLearners()
 
         {
+            if (Session["AdminID"] == null) return Redirect("/AdminSignIn/Index");
             List<Learner> g = r.retrieve();
             return View("GetLearners", g);
         }
@@ -37,6 +38,7 @@ namespace HolyQuran_WebProject.Controllers
         }
         public ActionResult RemoveLearner(int id)
         {
+            if (Session["AdminID"] == null) return Redirect("/AdminSignIn/Index");
             r.remove(id);
             List<Learner> g = r.retrieve();
             return View("GetLearners", g);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using HolyQuran_WebProject.Models;
 
@@ -38,7 +39,7 @@ namespace HolyQuran_WebProject.Controllers
 
             foreach (Learner i in allLearners)
             {
-                if (i.Name == l.Name && i.Password == l.Password)
+                if (i.Name == l.Name && Crypto.VerifyHashedPassword(i.Password, l.Password))
                 {
                     Session["LearnerID"] = i.Id;
                     Session["LearnerName"] = i.Name;

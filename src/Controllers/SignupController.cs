@@ -1,5 +1,6 @@
 using System;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using HolyQuran_WebProject.Models;
 
@@ -23,10 +24,11 @@ namespace HolyQuran_WebProject.Controllers
         [HttpPost]
         public ActionResult SignUpConfirm(Learner l)
         {
-           if(String.IsNullOrEmpty(l.Password) || String.IsNullOrEmpty(l.Name))
+           if(String.IsNullOrEmpty(l.Password) || String.IsNullOrEmpty(l.Name) || repo.learnerExists(l.Name))
             {
                 return RedirectToAction("IndexSignup");
             }
+            l.Password = Crypto.HashPassword(l.Password);
             repo.save(l);
             return RedirectToAction("IndexSignup");
 

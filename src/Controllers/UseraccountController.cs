@@ -23,14 +23,14 @@ namespace HolyQuran_WebProject.Controllers
 
         public ActionResult Fileupload(int id)
         {
-
+            if (!id.Equals(Session["LearnerID"])) return Redirect("/Signin/Index");
             Learner l = db.Learners.First(x => x.Id == id);
             return View(l);
         }
 
         public ActionResult Categoricalsearch(int id)
         {
-
+            if (!id.Equals(Session["LearnerID"])) return Redirect("/Signin/Index");
             Learner l = db.Learners.First(x => x.Id == id);
             return View(l);
         }
@@ -51,11 +51,11 @@ namespace HolyQuran_WebProject.Controllers
         [HttpPost]
         public ActionResult Filesave(Learner l)
         {
-
+            if (Session["LearnerID"] == null) return Redirect("/Signin/Index");
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 HttpPostedFileBase file = Request.Files[i]; //Uploaded file
-              file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName))); //File will be saved in the Files folder
+              file.SaveAs(Server.MapPath("~/Files/" + Guid.NewGuid() + "-" + Path.GetFileName(file.FileName))); //File will be saved in the Files folder under a new name
             }
 
 
@@ -81,7 +81,7 @@ namespace HolyQuran_WebProject.Controllers
 
         public ActionResult ReadQuran(int id)
         {
-
+            if (!id.Equals(Session["LearnerID"])) return Redirect("/Signin/Index");
             Learner l = db.Learners.First(x => x.Id == id);
             return View(l);
         }
@@ -91,6 +91,12 @@ namespace HolyQuran_WebProject.Controllers
             Session["LearnerID"] = null;
             Session["LearnerName"] = null;
             return Redirect("/Signin/Index");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
         }
 
 
