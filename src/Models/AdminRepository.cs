@@ -19,7 +19,6 @@ namespace HolyQuran_WebProject.Models
 
         public List<Admin> retrieve()
         {
-            Admin a = new Admin();
             using (Database1Entities db = new Database1Entities())
             {
                 return db.Admins.ToList();

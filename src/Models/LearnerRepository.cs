@@ -19,7 +19,6 @@ namespace HolyQuran_WebProject.Models
 
         public List<Learner> retrieve()
         {
-            Learner l = new Learner();
             using (Database1Entities db = new Database1Entities())
             {
                 return db.Learners.ToList();
