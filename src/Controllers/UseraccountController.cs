@@ -39,13 +39,13 @@ namespace HolyQuran_WebProject.Controllers
         {
             List<Category> cats = db.Categories.Where(x => x.TId == typeId).ToList();
 
-            String JSCatss = JsonConvert.SerializeObject(cats, Formatting.None,
+            String categoriesJson = JsonConvert.SerializeObject(cats, Formatting.None,
                                         new JsonSerializerSettings()
                                         {
                                             ReferenceLoopHandling = ReferenceLoopHandling.Ignore
                                         });
 
-            return Json(JSCatss, JsonRequestBehavior.AllowGet);
+            return Json(categoriesJson, JsonRequestBehavior.AllowGet);
         }
 
         [HttpPost]
@@ -67,10 +67,10 @@ namespace HolyQuran_WebProject.Controllers
         {
 
 
-            FileData test = new FileData();
-            test.TId = t;
-            test.CatId = c;
-            db.FileDatas.Add(test);
+            FileData data = new FileData();
+            data.TId = t;
+            data.CatId = c;
+            db.FileDatas.Add(data);
             db.SaveChanges();
            
 
