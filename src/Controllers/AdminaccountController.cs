@@ -10,12 +10,12 @@ namespace HolyQuran_WebProject.Controllers
     {
 
         private IAdminRepository repos;
-        private ILearnerRepository r;
+        private ILearnerRepository learnerRepo;
         private Database1Entities db = new Database1Entities();
 
-        public AdminaccountController(ILearnerRepository o)
+        public AdminaccountController(ILearnerRepository repository)
         {
-            r = o;
+            learnerRepo = repository;
         }
         // GET: Adminaccount
         public ActionResult IndexAdminaccount()
@@ -26,8 +26,8 @@ namespace HolyQuran_WebProject.Controllers
 
         {
             if (Session["AdminID"] == null) return Redirect("/AdminSignIn/Index");
-            List<Learner> g = r.retrieve();
-            return View("GetLearners", g);
+            List<Learner> learners = learnerRepo.retrieve();
+            return View("GetLearners", learners);
         }
 
         public ActionResult SignOut()
@@ -39,9 +39,9 @@ namespace HolyQuran_WebProject.Controllers
         public ActionResult RemoveLearner(int id)
         {
             if (Session["AdminID"] == null) return Redirect("/AdminSignIn/Index");
-            r.remove(id);
-            List<Learner> g = r.retrieve();
-            return View("GetLearners", g);
+            learnerRepo.remove(id);
+            List<Learner> learners = learnerRepo.retrieve();
+            return View("GetLearners", learners);
         }
 
         
