@@ -13,9 +13,9 @@ namespace HolyQuran_WebProject.Controllers
         private Database1Entities db = new Database1Entities();
 
 
-        public AdminSignInController(IAdminRepository i)
+        public AdminSignInController(IAdminRepository repository)
         {
-            repo = i;
+            repo = repository;
         }
         // GET: AdminSignIn
         public ActionResult Index()
@@ -35,13 +35,13 @@ namespace HolyQuran_WebProject.Controllers
             //Checking all admins to find one with the same name and password
             //as the admin passed in by the AdminSignIn view
 
-            foreach (Admin i in allAdmins)
+            foreach (Admin admin in allAdmins)
             {
-                if (i.Name == a.Name && Crypto.VerifyHashedPassword(i.Password, a.Password))
+                if (admin.Name == a.Name && Crypto.VerifyHashedPassword(admin.Password, a.Password))
                 {
-                    Session["AdminID"] = i.Id;
-                    Session["AdminName"] = i.Name;
-                    return View("IndexAdminaccount", i);
+                    Session["AdminID"] = admin.Id;
+                    Session["AdminName"] = admin.Name;
+                    return View("IndexAdminaccount", admin);
                 }
             }
 

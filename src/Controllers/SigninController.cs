@@ -15,9 +15,9 @@ namespace HolyQuran_WebProject.Controllers
         private Database1Entities db = new Database1Entities();
 
         //Constructor takes in a learner repository
-        public SigninController(ILearnerRepository i)
+        public SigninController(ILearnerRepository repository)
         {
-            repo = i;
+            repo = repository;
         }
         // GET: SignIn
         public ActionResult Index()
@@ -37,13 +37,13 @@ namespace HolyQuran_WebProject.Controllers
             //Checking all learners to find one with the same name and password
             //as the learner passed in by the SignIn view
 
-            foreach (Learner i in allLearners)
+            foreach (Learner learner in allLearners)
             {
-                if (i.Name == l.Name && Crypto.VerifyHashedPassword(i.Password, l.Password))
+                if (learner.Name == l.Name && Crypto.VerifyHashedPassword(learner.Password, l.Password))
                 {
-                    Session["LearnerID"] = i.Id;
-                    Session["LearnerName"] = i.Name;
-                    return View("IndexUseraccount", i);
+                    Session["LearnerID"] = learner.Id;
+                    Session["LearnerName"] = learner.Name;
+                    return View("IndexUseraccount", learner);
                 }
             }
 

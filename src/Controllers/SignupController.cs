@@ -11,9 +11,9 @@ namespace HolyQuran_WebProject.Controllers
         private ILearnerRepository repo;
         private Database1Entities db = new Database1Entities();
 
-        public SignupController(ILearnerRepository i)
+        public SignupController(ILearnerRepository repository)
         {
-            repo = i;
+            repo = repository;
         }
         // GET: Signup
         public ActionResult IndexSignup()
