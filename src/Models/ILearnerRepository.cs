@@ -11,6 +11,6 @@ namespace HolyQuran_WebProject.Models
 
         bool learnerExists(string n);
 
-        void remove(int i);
+        void remove(int id);
     }
 }

@@ -40,11 +40,11 @@ namespace HolyQuran_WebProject.Models
             }
         }
 
-        public void remove(int i)
+        public void remove(int id)
         {
             using (Database1Entities db = new Database1Entities())
             {
-                var toBeRemoved = db.Learners.First(x => x.Id == i);
+                var toBeRemoved = db.Learners.First(x => x.Id == id);
                 db.Learners.Remove(toBeRemoved);
                 db.SaveChanges();
             }
